@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using SocketIO;
-using ClientPatch;
 
 public class SceneObj : UpdatePopup
 {
@@ -150,6 +148,7 @@ public class SceneObj : UpdatePopup
 	{
 		base.onStart();
 		CallLoadSceneTime();
+		setTouchEffect();
 	}
 
 	protected override void onEnter()
@@ -191,6 +190,7 @@ public class SceneObj : UpdatePopup
 
 	public static void CallLoadSceneTime()
 	{
+		SceneTime = Time.time;
 	}
 }
 
@@ -237,6 +237,7 @@ public class SceneUI : UIParent
 		base.onStart();
 		// One below the popup base depth keeps the navigation panel drawn beneath every popup.
 		NaviPanel.sortingOrder = SingleInstance<PopupManager>.Instance.DefaultDepth - 1;
+		GlobalNavigation.Add(this);
 	}
 
 	protected override void onExit()

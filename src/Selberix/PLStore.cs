@@ -80,6 +80,14 @@ namespace Selberix
 
         public void removeEvent()
         {
+            OpenIABEventManager.billingSupportedEvent -= this.BillingSupportedEvent;
+            OpenIABEventManager.billingNotSupportedEvent -= this.BillingNotSupportedEvent;
+            OpenIABEventManager.queryInventorySucceededEvent -= this.QueryInventorySucceededEvent;
+            OpenIABEventManager.queryInventoryFailedEvent -= this.QueryInventoryFailedEvent;
+            OpenIABEventManager.purchaseSucceededEvent -= this.PurchaseSucceededEvent;
+            OpenIABEventManager.purchaseFailedEvent -= this.PurchaseFailedEvent;
+            OpenIABEventManager.consumePurchaseSucceededEvent -= this.ConsumePurchaseSucceededEvent;
+            OpenIABEventManager.consumePurchaseFailedEvent -= this.ConsumePurchaseFailedEvent;
         }
 
         public void purchaseSubscription(string sku, string payload, Action<bool, Purchase> callback)

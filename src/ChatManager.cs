@@ -1,0 +1,7 @@
+public class ChatManager
+{
+	public static void Show()
+	{
+		PopupInstance<Popup_Chat>.Show();
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class MonoSingleInstance<T> : MonoBehaviour where T : MonoBehaviour
+{
+	private static T _Instance;
+
+	public static T Instance
+	{
+		get
+		{
+			if (_Instance == null)
+			{
+				_Instance = FindObjectOfType<T>();
+				if (_Instance == null)
+				{
+					_Instance = new GameObject(typeof(T).Name).AddComponent<T>();
+				}
+			}
+			return _Instance;
+		}
+	}
+}

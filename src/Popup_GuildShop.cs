@@ -1,0 +1,3 @@
+public class Popup_GuildShop : UpdatePopup
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Scene
+{
+	public static void ShowScene(string sceneName)
+	{
+		Application.LoadLevel(sceneName);
+	}
+}

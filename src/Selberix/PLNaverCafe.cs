@@ -1,0 +1,25 @@
+namespace Selberix
+{
+    public class PLNaverCafe
+    {
+        public PLNaverCafe()
+        {
+            GLink.Init(GLinkConfig.CafeId, GLinkConfig.NaverLoginClientId, GLinkConfig.NaverLoginClientSecret);
+        }
+
+        public void showHome()
+        {
+            GLink.ExecuteHome();
+        }
+
+        public void showEvent()
+        {
+            GLink.ExecuteEvent();
+        }
+
+        public void showNotice()
+        {
+            GLink.ExecuteNotice();
+        }
+    }
+}

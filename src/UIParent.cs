@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class UIParent : Common_Init
+{
+	public UIPanel NaviPanel;
+}

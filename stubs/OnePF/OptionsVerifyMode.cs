@@ -1,0 +1,8 @@
+// Stand-in for OpenIAB's OptionsVerifyMode.
+namespace OnePF
+{
+    public enum OptionsVerifyMode
+    {
+        VERIFY_SKIP
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the UltimateScroll scroll controller.
+using UnityEngine;
+
+public class UltimateScroll : MonoBehaviour
+{
+}
