@@ -26,6 +26,7 @@ public class ServiceTests : EngineTest
     public void InitStartsThePlatformServicesThenCallsBack()
     {
         int sessions = Adbrix.Sessions, activations = FB.ActivateAppCount;
+        PlayGamesPlatform.SignedIn = FB.IsInitialized = false;
         Init(GameManager.ENUM_STORE_PLATFORM.GOOGLE_STORE, () => callbacks++);
 
         Assert.Equal(28498012, GLink.CafeId);
