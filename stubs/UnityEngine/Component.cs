@@ -14,7 +14,7 @@ namespace UnityEngine
         {
             gameObject = owner;
             name = owner.name;
-            awoken = started = destroyed = false;
+            awoken = started = false;
             owner.components.Add(this);
             World.Wake(owner);
         }
