@@ -40,10 +40,8 @@ public class PLWebViewPlugin : MonoBehaviour
         }
 
         _url = url;
-        
-        setMargin(0);
 
-        AndroidJavaClass detailClass = new AndroidJavaClass("com.selberix.webview.WebPlugin");
+        using AndroidJavaClass detailClass = new AndroidJavaClass("com.selberix.webview.WebPlugin");
         detailClass.CallStatic("loadActivity", url, margins[0].ToString(), margins[1].ToString(), margins[2].ToString(), margins[3].ToString());
     }
     

@@ -13,19 +13,20 @@ namespace Selberix
 
         public static void copyText(string text)
         {
-            AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject activity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+            using AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            using AndroidJavaObject activity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
             AndroidJavaClass clipClass = new AndroidJavaClass("com.selberix.util.MyClipboardManager");
             activity.Call("runOnUiThread", new AndroidJavaRunnable(() =>
             {
                 clipClass.CallStatic("copyText", text);
+                clipClass.Dispose();
             }));
         }
 
         public static string readCopyText()
         {
-            AndroidJavaClass clipClass = new AndroidJavaClass("com.selberix.util.MyClipboardManager");
+            using AndroidJavaClass clipClass = new AndroidJavaClass("com.selberix.util.MyClipboardManager");
             string copyText = clipClass.CallStatic<string>("readCopyText");
 
             return copyText;

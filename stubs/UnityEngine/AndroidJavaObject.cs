@@ -1,9 +1,9 @@
-// Stand-in for the Unity engine's Android bridge: calls the stand-in class of a Java object by reflection.
+// Stand-in for the Unity engine's Android bridge: calls the stand-in class of a Java object by reflection; once disposed, it can't be called.
 using System;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         protected Type type;
         readonly object target;
@@ -25,6 +25,8 @@ namespace UnityEngine
             object value = type.GetField(fieldName).GetValue(null);
             return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(value) : (T)value;
         }
+
+        public void Dispose() => type = null;
 
         object Invoke(string methodName, object[] args) => type.GetMethod(methodName).Invoke(target, args);
     }
