@@ -23,8 +23,8 @@ public class Splash : SplashBasic
 		
 		for(int i = 0; i < splashList.Count; i++)
 		{
-			GameObject splahObj = splashList[i] as GameObject;
-			SplashEventBasic evt = splahObj.GetComponent<SplashEventBasic>();
+			GameObject splashObj = splashList[i];
+			SplashEventBasic evt = splashObj.GetComponent<SplashEventBasic>();
 			
 			switch(i)
 			{
@@ -36,9 +36,9 @@ public class Splash : SplashBasic
 					break;
 			}
 			
-			evt.SetSphashBasic(this);
+			evt.SetSplashBasic(this);
 			// Each event stays hidden until its turn comes.
-			splahObj.SetActive(false);
+			splashObj.SetActive(false);
 			AddSplashList(evt);
 		}
 	}

@@ -9,7 +9,7 @@ public class SplashBasic : Common_Cached {
 	private List<SplashEventBasic> m_SplashEventList;
 	private SplashEventBasic prevSplashEvent, nowSplashEvent;
 	
-	protected System.Action m_SplachCallback;
+	protected System.Action m_SplashCallback;
 
 	private IEnumerator m_ColorBgRator = null;
 	
@@ -40,7 +40,7 @@ public class SplashBasic : Common_Cached {
 	
 	protected void StartSplashEvent()
 	{
-		NexpSplashReady();
+		NextSplashReady();
 		NextSplashEventExecute();
 		
 		if( nowSplashEvent.IsVideoScreen == false )
@@ -51,16 +51,16 @@ public class SplashBasic : Common_Cached {
 	
 	public void NextSplashEvent()
 	{
-		// NexpSplashReady runs right away and takes the next event, or loads the scene if none are
+		// NextSplashReady runs right away and takes the next event, or loads the scene if none are
 		// left. Its callback runs once the cover is fully black.
-		SetBlackEffect(true, 0f, NexpSplashReady());
+		SetBlackEffect(true, 0f, NextSplashReady());
 	}
 	
 	/// <summary>
 	/// Takes the front event. Returns null when the list is empty, so that fade ends with no
 	/// callback.
 	/// </summary>
-	private System.Action NexpSplashReady()
+	private System.Action NextSplashReady()
 	{
 		prevSplashEvent = nowSplashEvent;
 		
@@ -97,7 +97,7 @@ public class SplashBasic : Common_Cached {
 	public void SetBlackEffect(bool isOn, float delay = 0, System.Action callback = null)
 	{
 		// A new call replaces any pending callback.
-		m_SplachCallback = callback;
+		m_SplashCallback = callback;
 
 		if(m_ColorBgRator != null)
 		{
@@ -117,15 +117,15 @@ public class SplashBasic : Common_Cached {
 		float duration = 0.5f;
 		// Starts from the current alpha, so an interrupted fade carries on without a jump.
 		float startValue = m_BlackCoverSprite.alpha;
-		float endalue = 0f;
+		float endValue = 0f;
 		
 		if(isOn)
 		{
-			endalue = 1f;
+			endValue = 1f;
 		}
 		else
 		{
-			endalue = 0f;
+			endValue = 0f;
 		}
 
 		while(true)
@@ -141,7 +141,7 @@ public class SplashBasic : Common_Cached {
 			
 			float t = timer / duration;
 			
-			m_BlackCoverSprite.alpha = Mathf.Lerp(startValue, endalue, t);
+			m_BlackCoverSprite.alpha = Mathf.Lerp(startValue, endValue, t);
 
 			if(isFinish)
 			{
@@ -149,10 +149,10 @@ public class SplashBasic : Common_Cached {
 				// it.
 				if(isOn == true)
 				{
-					if(m_SplachCallback != null)
+					if(m_SplashCallback != null)
 					{
-						m_SplachCallback();
-						m_SplachCallback = null;
+						m_SplashCallback();
+						m_SplashCallback = null;
 					}
 
 					break;

@@ -8,7 +8,7 @@ public class SplashEventBasic : Common_Cached
 
 	public bool IsVideoScreen = false;
 	
-	public void SetSphashBasic(SplashBasic basic)
+	public void SetSplashBasic(SplashBasic basic)
 	{
 		m_SplashBasic = basic;
 	}
