@@ -61,17 +61,17 @@ public class PLServiceManager
         }
     }
 
-    private static PLCulturelandstore culturelandtInstance;
-    public static PLCulturelandstore CulturelandtInstance
+    private static PLCulturelandstore culturelandInstance;
+    public static PLCulturelandstore CulturelandInstance
     {
         get
         {
-            if (culturelandtInstance == null)
+            if (culturelandInstance == null)
             {
                 GameObject gobj = new GameObject("PLCulturelandstore");
-                culturelandtInstance = gobj.AddComponent<PLCulturelandstore>();
+                culturelandInstance = gobj.AddComponent<PLCulturelandstore>();
             }
-            return culturelandtInstance;
+            return culturelandInstance;
         }
     }
 
@@ -117,7 +117,7 @@ public class PLServiceManager
                     break;
 
                 case GameManager.ENUM_STORE_PLATFORM.CULTURELAND_STORE:
-                    PLCulturelandstore plCulture = CulturelandtInstance;
+                    PLCulturelandstore plCulture = CulturelandInstance;
                     plCulture.setTestMode(false);
                     plCulture.getProducts(ClientDataManager.Instance.setPayPrice);
                     break;
@@ -186,23 +186,23 @@ public class PLServiceManager
             case GameManager.ENUM_STORE_PLATFORM.APP_STORE:
                 List<string> KeyList = ClientDataManager.Instance.getPaymentKeyList();
                 PLServiceManager.StoreInstance.AddMapSku(KeyList);
-                PLServiceManager.StoreInstance.init((_arg1, _arg2) =>
+                PLServiceManager.StoreInstance.init((success, message) =>
                 {
-                    if (_arg1)
+                    if (success)
                     {
 
                         IsProductInit = true;
                         Debug.Log("InAppBilling Init Success");
 
-                        Debug.Log(_arg2);
-                        PLServiceManager.StoreInstance.queryInventory(KeyList.ToArray(), (arg1, arg2) =>
+                        Debug.Log(message);
+                        PLServiceManager.StoreInstance.queryInventory(KeyList.ToArray(), (querySuccess, inventory) =>
                         {
-                            if (arg2 == null)
+                            if (inventory == null)
                             {
                                 return;
                             }
 
-                            List<OnePF.SkuDetails> detail_list = arg2.GetAllAvailableSkus();
+                            List<OnePF.SkuDetails> detail_list = inventory.GetAllAvailableSkus();
                             SimpleJSON.JSONArray dataJSONArray = new SimpleJSON.JSONArray();
                             SimpleJSON.JSONArray dataJSONArray2 = new SimpleJSON.JSONArray();
 
@@ -246,7 +246,7 @@ public class PLServiceManager
                     else
                     {
                         Debug.Log("InAppBilling Init Fail");
-                        Debug.Log(_arg2);
+                        Debug.Log(message);
                     }
                 });
                 break;
