@@ -49,7 +49,7 @@ public class PLWebViewPlugin : MonoBehaviour
     {
         Debug.Log("runActivityComplete");
 
-        WebViewObject webViewObject = (WebViewObject)gameObject.AddComponent<WebViewObject>();
+        WebViewObject webViewObject = gameObject.AddComponent<WebViewObject>();
         webViewObject.Init((msg) =>
         {
         },false);
@@ -94,7 +94,7 @@ public class PLWebViewPlugin : MonoBehaviour
 
     public void urlLoading(string canGoBackFlag)
     {
-        bool canGoBack = canGoBackFlag.CompareTo("1") == 0 ? true : false;
+        bool canGoBack = canGoBackFlag.CompareTo("1") == 0;
         if(canGoBackCallback != null)
         {
             canGoBackCallback(canGoBack);
